@@ -421,6 +421,8 @@ public class GameUI : MonoBehaviour
 				GlovalScripts.gv_speed_val = 1.0f;
 				GlovalScripts.fly_Up_state_flag = true;
 
+				weel_Obj.gameObject.SetActive (false);
+
 			} else if (GlovalScripts.gv_level_Index == 5) {
 
 				player_plane_Obj.transform.position = new Vector3 (210.7135f, 1589f, -634.4248f);	
