@@ -150,7 +150,7 @@ public static class Program
                     : Convert.ChangeType(w[2], field.FieldType));
                 break;
             case "frames":
-                for (int i = int.Parse(w[1]); i > 0 && !Engine.quit; i--)
+                for (int i = int.Parse(w[1]); i > 0; i--)
                     Engine.Frame();
                 break;
             case "show":

@@ -159,8 +159,7 @@ namespace UnityEngine
 
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
-            t = Mathf.Clamp(t, 0f, 1f);
-            return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+            return new Vector3(Mathf.Lerp(a.x, b.x, t), Mathf.Lerp(a.y, b.y, t), Mathf.Lerp(a.z, b.z, t));
         }
 
         public override string ToString()
@@ -204,7 +203,7 @@ namespace UnityEngine
     {
         /// <summary>The device's tilt; the start sets it.</summary>
         public static Vector3 acceleration;
-        internal static HashSet<KeyCode> down = new HashSet<KeyCode>();
+        static HashSet<KeyCode> down = new HashSet<KeyCode>();
         static HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 
         /// <summary>The stand-in's own: the key is down in the next frame, and in that frame only.</summary>
@@ -327,7 +326,6 @@ namespace UnityEngine
         /// <summary>A level that LoadLevel asked for replaces the scene here.</summary>
         public static void EndOfFrame()
         {
-            Input.down.Clear();
             if (pending != null)
                 Load(pending);
         }
