@@ -970,15 +970,15 @@ public class GameUI : MonoBehaviour
 
 
 	/// <summary>
-	/// OnGUI runs once for each GUI event, so it runs several times a frame. The deltaTime
-	/// countdowns below therefore drop more than once per frame.
+	/// OnGUI runs once for each GUI event, so it runs several times a frame. The dead-screen
+	/// countdown below therefore counts on the Repaint event only, once a frame.
 	/// </summary>
 	public void OnGUI()
     {
 
 		//wait 5s in level display than go to dead pannel
 
-		if (dead_time_start_flag == true) {
+		if (dead_time_start_flag == true && Event.current.type == EventType.Repaint) {
 			
 			// After the countdown ends, the game freezes on the dead screen.
 			dead_time=dead_time-Time.deltaTime;
@@ -1243,8 +1243,8 @@ public class GameUI : MonoBehaviour
 		once_volume_flag=true;
 		GlovalScripts.show_ad_flag = true;
 
-		// Levels run from 0 to 19. Below 19 the next level loads in the same game scene, and from
-		// level 19 no scene is loaded here.
+		// Levels run from 0 to 19. Below 19 the next level loads in the same game scene; after
+		// level 19 stages 0 and 1 go on to level 0 of the next stage, and the last stage loads nothing.
 		if (GlovalScripts.gv_level_Index < 19) {
 			GlovalScripts.gv_level_Index++;
 			Time.timeScale = 1.0f;
@@ -1252,13 +1252,17 @@ public class GameUI : MonoBehaviour
 			Application.LoadLevel ("Jet Plane (2 Axis)");
 		}
 		//trial done
-		else if (GlovalScripts.gv_level_Index == 9 && GlovalScripts.gv_stage_val == 0) {
+		else if (GlovalScripts.gv_level_Index == 19 && GlovalScripts.gv_stage_val == 0) {
 			GlovalScripts.gv_level_Index=0;
 			GlovalScripts.gv_stage_val = 1;
+			Time.timeScale = 1.0f;
+			Application.LoadLevel ("Jet Plane (2 Axis)");
 
-		} else if (GlovalScripts.gv_level_Index == 9 && GlovalScripts.gv_stage_val == 1) {
+		} else if (GlovalScripts.gv_level_Index == 19 && GlovalScripts.gv_stage_val == 1) {
 			GlovalScripts.gv_level_Index=0;
 			GlovalScripts.gv_stage_val = 2;
+			Time.timeScale = 1.0f;
+			Application.LoadLevel ("Jet Plane (2 Axis)");
 
 		}
 

@@ -266,12 +266,14 @@ public class levelmanageScript : MonoBehaviour {
 		// exit
 		public void exit_func()
 		{
-				// Hides both the start and title panels, so no_func always returns to the title,
-				// whichever screen was open.
+				// Hides the start, title, level and score panels, so no_func always returns to the
+				// title, whichever screen was open.
 				GlovalScripts.show_ad_flag = true;
 				exit_pannel.gameObject.SetActive (true);
 				start_pannel.gameObject.SetActive (false);
 				first_pannel.gameObject.SetActive (false);
+				level_pannel.gameObject.SetActive (false);
+				score_pannel.gameObject.SetActive (false);
 				plane_Obj.gameObject.SetActive (false);
 		}
 		//no

@@ -230,6 +230,15 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>The GUI event that OnGUI runs for; a frame sends Layout, then Repaint.</summary>
+    public class Event
+    {
+        public static readonly Event current = new Event();
+        public EventType type;
+    }
+
+    public enum EventType { Repaint, Layout }
+
     public static class Application
     {
         public static void LoadLevel(string name)
@@ -296,7 +305,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs each behaviour's Start once, then FixedUpdate, Update and OnGUI of the behaviours on
-        /// active objects, then ends the frame.
+        /// active objects, OnGUI once for each GUI event, then ends the frame.
         /// </summary>
         public static void Frame()
         {
@@ -316,10 +325,15 @@ namespace UnityEngine
                     Call(b, "Start");
                 }
             }
-            foreach (string method in new[] { "FixedUpdate", "Update", "OnGUI" })
+            // OnGUI runs twice, for the Layout event and then for Repaint.
+            string[] methods = { "FixedUpdate", "Update", "OnGUI", "OnGUI" };
+            for (int i = 0; i < methods.Length; i++)
+            {
+                Event.current.type = i == 3 ? EventType.Repaint : EventType.Layout;
                 foreach (MonoBehaviour b in live)
                     if (b.gameObject.activeSelf)
-                        Call(b, method);
+                        Call(b, methods[i]);
+            }
             EndOfFrame();
         }
 

@@ -282,9 +282,17 @@ public class FlightTests : StartTest
     }
 
     [Fact]
-    public void NextLevelLoadsNothingAfterTheLast()
+    public void NextLevelAfterTheTwentiethStartsTheNextStageAndNothingAfterTheLast()
     {
-        Fly("Stage2", "level_20");
+        Fly("Stage1", "level_20");
+        Do("set Chang_Level_Succese_flag true", "frames 1", "click next_level", "frames 1");
+        Assert.Equal(0, GlovalScripts.gv_level_Index);
+        Assert.Equal(1, GlovalScripts.gv_stage_val);
+        Assert.Equal(0, UI.Mode);
+        Assert.Equal(1f, Time.timeScale);
+
+        Do("click main_menu_func");
+        Fly("Stage3", "level_20");
         GameUI last = UI;
         Do("click next_level");
 

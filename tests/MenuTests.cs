@@ -117,6 +117,11 @@ public class MenuTests : StartTest
         Assert.False(Active("exit_pannel"));
         Assert.True(Active("first_pannel"));
 
+        Do("click play_bttn_func", "click play_level_select_func", "key Escape", "frames 1", "click no_func");
+        Assert.False(Active("level_pannel"));
+        Do("click play_bttn_func", "click score_bttn_func", "key Escape", "frames 1", "click no_func");
+        Assert.False(Active("score_pannel"));
+
         Console.SetIn(new StringReader("click yes_func\nshow\n"));
         Program.Main();
         Assert.Equal(1, Printed("Quit"));
