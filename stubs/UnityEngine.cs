@@ -325,16 +325,21 @@ namespace UnityEngine
                     Call(b, "Start");
                 }
             }
-            // OnGUI runs twice, for the Layout event and then for Repaint.
-            string[] methods = { "FixedUpdate", "Update", "OnGUI", "OnGUI" };
-            for (int i = 0; i < methods.Length; i++)
+            CallActive(live, "FixedUpdate");
+            CallActive(live, "Update");
+            foreach (EventType type in new[] { EventType.Layout, EventType.Repaint })
             {
-                Event.current.type = i == 3 ? EventType.Repaint : EventType.Layout;
-                foreach (MonoBehaviour b in live)
-                    if (b.gameObject.activeSelf)
-                        Call(b, methods[i]);
+                Event.current.type = type;
+                CallActive(live, "OnGUI");
             }
             EndOfFrame();
+        }
+
+        static void CallActive(List<MonoBehaviour> live, string method)
+        {
+            foreach (MonoBehaviour b in live)
+                if (b.gameObject.activeSelf)
+                    Call(b, method);
         }
 
         /// <summary>A level that LoadLevel asked for replaces the scene here.</summary>
