@@ -715,8 +715,8 @@ public class GameUI : MonoBehaviour
 		}
 
 
-		missile_Count.text = string.Empty + GlovalScripts.gv_rocket_Count.ToString() + string.Empty;
-		bomb_Count.text = string.Empty + GlovalScripts.gv_bomb_Count.ToString() + string.Empty;
+		missile_Count.text = GlovalScripts.gv_rocket_Count.ToString();
+		bomb_Count.text = GlovalScripts.gv_bomb_Count.ToString();
 
 		//bomb amount min:0
 		if (GlovalScripts.gv_bomb_Count == 0 && bomb_fill_flag == false) {
