@@ -42,8 +42,6 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
         {
             accel.text = initaccval.ToString();
 
-            Vector3 acin1 = Input.acceleration - initaccval;
-
             if (GlovalScripts.gv_zoom_flag)
             {
                 // At a 0.02 s step this moves 20% toward the new reading per step, so zoomed-in
