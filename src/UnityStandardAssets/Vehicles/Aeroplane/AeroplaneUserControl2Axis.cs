@@ -63,9 +63,9 @@ namespace UnityStandardAssets.Vehicles.Aeroplane
 
             GlovalScripts.player_height_val = transform.position.y;
 
-            bool d = true;
+            bool useTilt = true;
 
-            if (d)
+            if (useTilt)
             {
                 // The gains let input exceed 1, so tilt 0.5 asks for a 60 degree roll and tilt 1
                 // asks for 120 degrees.
