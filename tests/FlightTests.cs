@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityStandardAssets.Vehicles.Aeroplane;
 using Xunit;
 
-/// <summary>Jobs 9 to 20: the flight scene "Jet Plane (2 Axis)", through GameUI and the tilt control.</summary>
+/// <summary>The flight scene "Jet Plane (2 Axis)", through GameUI and the tilt control.</summary>
 public class FlightTests : StartTest
 {
     static AeroplaneController Plane

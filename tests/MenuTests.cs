@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 8: the menu in "levelSelect", through levelmanageScript.</summary>
+/// <summary>The menu in "levelSelect", through levelmanageScript.</summary>
 public class MenuTests : StartTest
 {
     [Fact]
